@@ -65,7 +65,8 @@ namespace BrateNix.Licensing.UI
         [XmlElement("Serials")]
         public String[] Serials
         {
-            get { return serials; }
+            // Mono's XmlSerializer reads an empty list as null, and Mono's TextBox.Lines refuses null.
+            get { return serials ?? new String[0]; }
             set { serials = value;}
         }
         
