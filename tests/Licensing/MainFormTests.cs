@@ -52,6 +52,14 @@ namespace Tests.Licensing
         }
 
         [Fact]
+        public void HelpAndExamplesStandBesideTheExe()
+        {
+            string folder = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
+            Assert.True(File.Exists(Path.Combine(folder, "Help.chm")));
+            Assert.Contains("manager.IsValid(serial)", File.ReadAllText(Path.Combine(folder, "Examples.txt")));
+        }
+
+        [Fact]
         public void CreateFillsBothKeyBoxes()
         {
             CreateKeys();
