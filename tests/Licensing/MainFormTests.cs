@@ -54,7 +54,7 @@ namespace Tests.Licensing
         [Fact]
         public void HelpAndExamplesStandBesideTheExe()
         {
-            string folder = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
+            string folder = Path.GetDirectoryName(new Uri(typeof(MainForm).Assembly.CodeBase).LocalPath);
             Assert.True(File.Exists(Path.Combine(folder, "Help.chm")));
             Assert.Contains("manager.IsValid(serial)", File.ReadAllText(Path.Combine(folder, "Examples.txt")));
         }
