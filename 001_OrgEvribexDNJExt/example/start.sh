@@ -35,6 +35,7 @@ fastcgi-mono-server4 /applications=/:"$HERE" /socket=tcp:127.0.0.1:$FCGI_PORT &
 FCGI=$!
 nginx -c "$RUN/nginx.conf" -g "daemon off;" &
 NGINX=$!
-trap 'kill $NGINX $FCGI 2>/dev/null; rm -rf "$RUN"; exit 0' INT TERM
+trap 'kill $NGINX $FCGI 2>/dev/null; rm -rf "$RUN"' EXIT
+trap 'exit 0' INT TERM
 echo "Serving http://127.0.0.1:$PORT/"
 wait

@@ -20,6 +20,15 @@ namespace Org.Evribex.DNJ.UI.WebControls
         {
         }
 
+        /// <summary>
+        /// True when the control's site is a designer's. Mono's Control.DesignMode is always false,
+        /// so this follows the site, as .NET's does.
+        /// </summary>
+        protected new bool DesignMode
+        {
+            get { return Site != null && Site.DesignMode; }
+        }
+
         public virtual void SaveSettings(ref object stateObject)
         {
         }
