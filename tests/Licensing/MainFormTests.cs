@@ -15,7 +15,14 @@ namespace Tests.Licensing
     [Collection("WinForms")]
     public class MainFormTests : IDisposable
     {
-        private readonly MainForm form = new MainForm();
+        private readonly MainForm form = NewForm();
+
+        private static MainForm NewForm()
+        {
+            // A project that the user's own settings reopen would take part in the tests.
+            Settings.Default.LastProjectFile = "";
+            return new MainForm();
+        }
 
         public void Dispose()
         {
