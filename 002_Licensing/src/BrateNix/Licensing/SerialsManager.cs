@@ -151,16 +151,16 @@ namespace BrateNix.Licensing
 
         public bool HasExpirationDate(string serial)
         {
-            BinaryReader reader = this.Read(serial);
-            reader.ReadInt64();
-            return (reader.ReadByte() & ExpiresFlag) != 0;
+            bool expires;
+            this.ReadPastID(serial, out expires);
+            return expires;
         }
 
         public DateTime GetExpirationDate(string serial)
         {
-            BinaryReader reader = this.Read(serial);
-            reader.ReadInt64();
-            if ((reader.ReadByte() & ExpiresFlag) == 0)
+            bool expires;
+            BinaryReader reader = this.ReadPastID(serial, out expires);
+            if (!expires)
             {
                 throw new InvalidOperationException("The serial has no expiration date.");
             }
@@ -169,13 +169,24 @@ namespace BrateNix.Licensing
 
         public string GetInfo(string serial)
         {
-            BinaryReader reader = this.Read(serial);
-            reader.ReadInt64();
-            if ((reader.ReadByte() & ExpiresFlag) != 0)
+            bool expires;
+            BinaryReader reader = this.ReadPastID(serial, out expires);
+            if (expires)
             {
                 reader.ReadUInt16();
             }
             return reader.ReadString();
+        }
+
+        /// <summary>
+        /// Reads the validated serial up to its expiration date, which follows only when it expires.
+        /// </summary>
+        private BinaryReader ReadPastID(string serial, out bool expires)
+        {
+            BinaryReader reader = this.Read(serial);
+            reader.ReadInt64();
+            expires = (reader.ReadByte() & ExpiresFlag) != 0;
+            return reader;
         }
 
         /// <summary>
