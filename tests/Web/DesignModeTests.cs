@@ -57,7 +57,11 @@ namespace Tests.Web
         public void OfficebarPreviewsTheStaticRibbonWithItsStyle()
         {
             string html = Preview(new Officebar());
-            Assert.Contains("<style>/* Stand-in for the jQuery Officebar plugin", html);
+            // The style sheet is written as it is embedded: a rule that HTML encoding changed
+            // (such as a child selector written as &gt;) would be dropped by the browser.
+            string css = new StreamReader(typeof(Officebar).Assembly.GetManifestResourceStream(
+                "Org.Evribex.DNJ.Ext.PluginsData.Officebar.jquery.officebar.css")).ReadToEnd();
+            Assert.Contains("<style>" + css + "</style>", html);
             Assert.Contains("<div class='officebar' id='testRibbon'>", html);
             Assert.DoesNotContain("<script", html);
         }
