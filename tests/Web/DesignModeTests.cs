@@ -35,6 +35,8 @@ namespace Tests.Web
         [Fact]
         public void CyclePreviewsItsFirstImage()
         {
+            Assert.Contains("id=\"Cycle1_container\"", Preview(new Cycle()));
+
             Cycle cycle = new Cycle();
             cycle.Images.Add(new ImageFile { Url = "images/first.png" });
             cycle.Images.Add(new ImageFile { Url = "images/second.png" });

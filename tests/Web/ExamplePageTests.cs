@@ -109,6 +109,7 @@ namespace Tests.Web
         public void OfficebarWritesItsRibbonStyleAndPluginCall()
         {
             Assert.Contains("<div id='Officebar1' class='officebar'>", page);
+            Assert.Equal(Regex.Matches(page, "<div").Count, Regex.Matches(page, "</div>").Count);
             Assert.Contains("$('#Officebar1').officebar({});", head);
             Assert.Contains(".officebar", Linked("/* Stand-in for the jQuery Officebar"));
             Assert.Contains(HeadScripts(), s => s.Contains("$.fn.officebar = function"));

@@ -99,16 +99,15 @@ namespace Org.Evribex.DNJ.Ext.UI.WebControls
             }
 
 
-            // The collection is created with the field, so this check only matters if it is
-            // replaced.
-            if(images != null)
+            // The collection is created with the field, so the null check only matters if it is
+            // replaced. With no images the designer keeps the empty box.
+            if(images != null && images.Count > 0)
             {
                 Image img ;
             
                 if(DesignMode)                {
                     img = new Image();
-                    // The designer previews only the first image, and this throws when the list is
-                    // empty.
+                    // The designer previews only the first image.
                     img.ImageUrl = Images[0].Url;
                     img.Width = this.Width;
                     img.Height = this.Height;

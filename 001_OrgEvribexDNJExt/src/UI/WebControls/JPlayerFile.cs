@@ -82,10 +82,10 @@ namespace Org.Evribex.DNJ.Ext.UI.WebControls
             JPContainer.ID = _jp;
             Assembly assembly = Assembly.GetExecutingAssembly();
             Stream htmlStream = assembly.GetManifestResourceStream("Org.Evribex.DNJ.Ext.PluginsData.Jplayer.PlayerTemplate.htm");
-            // The readers are never closed; if the resource name is wrong the stream is null and
-            // the reader throws.
+            // If the resource name is wrong the stream is null and the reader throws.
             StreamReader htmlReader = new StreamReader(htmlStream, Encoding.UTF8);
             string res_html = htmlReader.ReadToEnd();
+            htmlReader.Close();
             // The same token is replaced in the template and in the script, so both refer to the
             // same element IDs.
             res_html = res_html.Replace("JplayerID", this.ID + "_" + JPContainer.UniqueID);
@@ -101,9 +101,10 @@ namespace Org.Evribex.DNJ.Ext.UI.WebControls
                 Stream cssStream = assembly.GetManifestResourceStream("Org.Evribex.DNJ.Ext.PluginsData.Jplayer.common.css");
                 StreamReader cssReader = new StreamReader(cssStream, Encoding.UTF8);
                 string res_css = cssReader.ReadToEnd();
+                cssReader.Close();
 
                 HtmlGenericControl style = new HtmlGenericControl("style");
-                style.InnerText= res_css;
+                style.InnerHtml= res_css;
                 this.Controls.Add(style);
             }
 
@@ -120,14 +121,14 @@ namespace Org.Evribex.DNJ.Ext.UI.WebControls
                 Stream scriptStream = assembly.GetManifestResourceStream("Org.Evribex.DNJ.Ext.PluginsData.Jplayer.script.js");
                 StreamReader scriptReader = new StreamReader(scriptStream, Encoding.UTF8);
                 string res_script = scriptReader.ReadToEnd();
+                scriptReader.Close();
                 res_script = res_script.Replace("JplayerID", this.ID + "_" + JPContainer.UniqueID);
                 // "&" is appended to the SWF resource URL before the placeholder is replaced.
                 res_script = res_script.Replace("JplayerSWFURL", Page.ClientScript.GetWebResourceUrl(typeof(JplayerResources), "Org.Evribex.DNJ.Ext.PluginsData.Jplayer.Jplayer.swf") + "&");
                 
                 // Only the first track is written into the script, with a leading "~/" removed,
-                // e.g. "~/media/a.mp3" gives "media/a.mp3". Indexing [0] throws when the list is
-                // empty.
-                if (PlayList[0] != null)
+                // e.g. "~/media/a.mp3" gives "media/a.mp3". An empty list leaves "{File}" as it is.
+                if (PlayList.Count > 0 && PlayList[0] != null)
                     res_script = res_script.Replace("{File}", PlayList[0].Url.Replace("~/", ""));
 
                 PageHelper.AppendJQueryScript(res_script, Page.Header);
