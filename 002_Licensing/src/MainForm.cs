@@ -323,7 +323,14 @@ public partial class MainForm : Form
 			{
 				if (this.GetProjectFilePath() != null)
 				{
-					this.SaveProject(this.GetProjectFilePath());
+					try
+					{
+						this.SaveProject(this.GetProjectFilePath());
+					}
+					catch (Exception ex)
+					{
+						MessageBox.Show(Resources.SaveProjectFailedCaption + ex.Message, Resources.SaveProjectFailedTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					}
 				}
 				else
 				{
@@ -349,6 +356,9 @@ public partial class MainForm : Form
 		this.txtPublicKey.Text = null;
 		this.txtProductInfo.Text = null;
 		this.txtSerials.Text = null;
+		this.txtSerialToValidate.Text = null;
+		this.chkExpires.Checked = false;
+		this.formState.SaveState();
 	}
 
 	public string GetProjectFilePath()
@@ -394,7 +404,11 @@ public partial class MainForm : Form
 				this.CloseCurrentProject();
 				string fileName = ofd.FileName;
 				this.OpenProject(fileName);
-				Settings.Default.LastProjectFile = fileName;
+				// Only a project that opened is reopened at the next start.
+				if (this.GetProjectFilePath() == fileName)
+				{
+					Settings.Default.LastProjectFile = fileName;
+				}
 			}
 		}
 		catch (Exception ex)
@@ -473,6 +487,7 @@ public partial class MainForm : Form
         }
         ProcessorInfoDialog viewCPU = new ProcessorInfoDialog(procId, this.sManager);
         viewCPU.ShowDialog();
+        viewCPU.Dispose();
     }
     #endregion // View machine serial
 
@@ -480,6 +495,7 @@ public partial class MainForm : Form
     {
         RegistrationForm full = new RegistrationForm(this.sManager);
         full.ShowDialog();
+        full.Dispose();
     }
 
     private void viewCodeExamplesToolStripMenuItem_Click(object sender, EventArgs e)
@@ -530,7 +546,9 @@ public partial class MainForm : Form
 
     private void checksumToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        new ChecksumForm().ShowDialog();
+        ChecksumForm checksum = new ChecksumForm();
+        checksum.ShowDialog();
+        checksum.Dispose();
     }
 
     private void chkExpires_CheckedChanged(object sender, EventArgs e)
