@@ -404,11 +404,6 @@ public partial class MainForm : Form
 				this.CloseCurrentProject();
 				string fileName = ofd.FileName;
 				this.OpenProject(fileName);
-				// Only a project that opened is reopened at the next start.
-				if (this.GetProjectFilePath() == fileName)
-				{
-					Settings.Default.LastProjectFile = fileName;
-				}
 			}
 		}
 		catch (Exception ex)
@@ -429,6 +424,7 @@ public partial class MainForm : Form
 			}
 			this.SetProjectFilePath(path);
 			this.formState.SaveState();
+			Settings.Default.LastProjectFile = path;
 		}
 		catch (Exception ex)
 		{
